@@ -87,11 +87,14 @@ namespace Symbol.Barcode2.Tests
 			this.pBarcode2.Config.ScanDataSize = 5;
 			ScannerDevice.Laser.Present("ABCDEF");
 
+			List<STATES> states = new List<STATES>();
+			this.pBarcode2.OnStatus += delegate(StatusData statusData) { states.Add(statusData.State); };
 			this.pBarcode2.OnScan += delegate { this.pBarcode2.Config.ScanDataSize = 2; };
 			ScannerDevice.Laser.Present("ABCDEF");
 			ScannerDevice.Laser.Present("ABCDEF");
 
 			Assert.Equal(new[] { "ABC", "ABCDE", "ABCDE", "AB" }, this.pScans);
+			Assert.DoesNotContain(STATES.IDLE, states);
 		}
 
 		[Fact]
