@@ -75,6 +75,16 @@ namespace Symbol.Barcode2.Tests
 
 			Assert.NotSame(first, this.pBarcode2.GetBarcode2());
 			Assert.Equal(new[] { "again" }, this.pScans);
+
+			Symbol.Barcode2.Design.Barcode2.OnScanEventHandler switchOff = delegate { this.pBarcode2.EnableScanner = false; };
+			this.pBarcode2.OnScan += switchOff;
+			ScannerDevice.Laser.Present("last");
+			this.pBarcode2.OnScan -= switchOff;
+			this.pBarcode2.EnableScanner = true;
+			this.pBarcode2.Config.ScanDataSize = 2;
+			ScannerDevice.Laser.Present("ABCDEF");
+
+			Assert.Equal(new[] { "again", "last", "AB" }, this.pScans);
 		}
 
 		[Fact]

@@ -212,10 +212,14 @@ namespace Symbol.Barcode2.Design
 
 			// Copy the latest buffer size just before rescanning. A size the host set from inside
 			// its OnScan handler, which skipped the cancel-and-restart in Config, takes effect
-			// here on the next read.
-			this.pBarcode2.Config.ScanDataSize = this.pConfig.ScanDataSize;
-			/* Now schedule re-scan request*/
-			this.pBarcode2.Scan();
+			// here on the next read. No rescan when the handler switched scanning off, which
+			// disposed and cleared the device.
+			if (this.pBarcode2 != null)
+			{
+				this.pBarcode2.Config.ScanDataSize = this.pConfig.ScanDataSize;
+				/* Now schedule re-scan request*/
+				this.pBarcode2.Scan();
+			}
 
 			// Lowered only after the rescan has been requested. From then on, a size change
 			// cancels and restarts the pending scan again.
