@@ -514,7 +514,7 @@ namespace Symbol.Barcode2.Design
 				// Check-digit schemes, digit counts and preambles are written only when not
 				// Default. The plain flags and redundancy beside them are always copied once the
 				// decoder is enabled.
-				if(pConfig.DecoderParameters.I2OF5Params.VerifyCheckDigit != global::Symbol.Barcode2.Design.I2OF5.CheckDigitSchemes.Default)
+				if(pConfig.DecoderParameters.I2OF5Params.VerifyCheckDigit != Symbol.Barcode2.Design.I2OF5.CheckDigitSchemes.Default)
 					pBarcode2.Config.Decoders.I2OF5.VerifyCheckDigit = (Symbol.Barcode2.I2OF5.CheckDigitSchemes)pConfig.DecoderParameters.I2OF5Params.VerifyCheckDigit;
 				pBarcode2.Config.Decoders.I2OF5.ConvertToEAN13 = pConfig.DecoderParameters.I2OF5Params.ConvertToEAN13;
 				pBarcode2.Config.Decoders.I2OF5.Redundancy = pConfig.DecoderParameters.I2OF5Params.Redundancy;
@@ -527,9 +527,9 @@ namespace Symbol.Barcode2.Design
 			if(pConfig.DecoderParameters.MSI == DisabledEnabled.Enabled)
 			{
 				pBarcode2.Config.Decoders.MSI.Enabled = true;
-				if(pConfig.DecoderParameters.MSIParams.CheckDigitCount != global::Symbol.Barcode2.Design.CheckDigitCounts.Default)
+				if(pConfig.DecoderParameters.MSIParams.CheckDigitCount != Symbol.Barcode2.Design.CheckDigitCounts.Default)
 					pBarcode2.Config.Decoders.MSI.CheckDigits = (Symbol.Barcode2.CheckDigitCounts)pConfig.DecoderParameters.MSIParams.CheckDigitCount;
-				if(pConfig.DecoderParameters.MSIParams.CheckDigitScheme != global::Symbol.Barcode2.Design.CheckDigitSchemes.Default)
+				if(pConfig.DecoderParameters.MSIParams.CheckDigitScheme != Symbol.Barcode2.Design.CheckDigitSchemes.Default)
 					pBarcode2.Config.Decoders.MSI.CheckDigitScheme = (Symbol.Barcode2.CheckDigitSchemes)pConfig.DecoderParameters.MSIParams.CheckDigitScheme;
 				pBarcode2.Config.Decoders.MSI.Redundancy = pConfig.DecoderParameters.MSIParams.Redundancy;
 				pBarcode2.Config.Decoders.MSI.ReportCheckDigit = pConfig.DecoderParameters.MSIParams.ReportCheckDigit;
@@ -541,7 +541,7 @@ namespace Symbol.Barcode2.Design
 			if(pConfig.DecoderParameters.UPCA == DisabledEnabled.Enabled)
 			{
 				pBarcode2.Config.Decoders.UPCA.Enabled = true;
-				if(pConfig.DecoderParameters.UPCAParams.Preamble != global::Symbol.Barcode2.Design.Preambles.Default)
+				if(pConfig.DecoderParameters.UPCAParams.Preamble != Symbol.Barcode2.Design.Preambles.Default)
 					pBarcode2.Config.Decoders.UPCA.Preamble = (Symbol.Barcode2.Preambles)pConfig.DecoderParameters.UPCAParams.Preamble;
 				pBarcode2.Config.Decoders.UPCA.ReportCheckDigit = pConfig.DecoderParameters.UPCAParams.ReportCheckDigit;
 			}
@@ -553,7 +553,7 @@ namespace Symbol.Barcode2.Design
 			{
 				pBarcode2.Config.Decoders.UPCE0.Enabled = true;
 				pBarcode2.Config.Decoders.UPCE0.ConvertToUPCA = pConfig.DecoderParameters.UPCE0Params.ConvertToUPCA;
-				if(pConfig.DecoderParameters.UPCE0Params.Preamble != global::Symbol.Barcode2.Design.Preambles.Default)
+				if(pConfig.DecoderParameters.UPCE0Params.Preamble != Symbol.Barcode2.Design.Preambles.Default)
 					pBarcode2.Config.Decoders.UPCE0.Preamble = (Symbol.Barcode2.Preambles)pConfig.DecoderParameters.UPCE0Params.Preamble;
 				pBarcode2.Config.Decoders.UPCE0.ReportCheckDigit = pConfig.DecoderParameters.UPCE0Params.ReportCheckDigit;
 			}
